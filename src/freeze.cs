@@ -59,8 +59,8 @@ public class freeze : MonoBehaviour {
 
             // Ограничения движения объекта - везде
             rb.constraints = RigidbodyConstraints.FreezePositionX;
-            rb.constraints = RigidbodyConstraints.FreezePositionY;
-            rb.constraints = RigidbodyConstraints.FreezePositionZ;
+            rb.constraints |= RigidbodyConstraints.FreezePositionY;
+            rb.constraints |= RigidbodyConstraints.FreezePositionZ;
 
             // Velocity is cleared before isKinematic is set so the ball comes to rest at the
             // snapped position.
