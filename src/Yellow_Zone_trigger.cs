@@ -36,7 +36,7 @@ public class Yellow_Zone_trigger : MonoBehaviour // Для луча и отде�
             // The position is read before Destroy so the coin can appear where the ball was,
             // snapped to whole units on x and z.
             float valuex = Mathf.Round(m.gameObject.GetComponent<Transform>().position.x); // координата х объекта (шара) в котором луч попал
-            float valuey = Mathf.Round(m.gameObject.GetComponent<Transform>().position.z);// координата z объекта (шара) в котором луч попал
+            float valuez = Mathf.Round(m.gameObject.GetComponent<Transform>().position.z);// координата z объекта (шара) в котором луч попал
 
 
             Destroy(m.gameObject); // Уничтожение объекта (шара) в котором луч попал
@@ -66,7 +66,7 @@ public class Yellow_Zone_trigger : MonoBehaviour // Для луча и отде�
 
 
             //Монетка на позиции уничтоженного объекта появляется
-         GameObject   coin1 = Instantiate(coin, new Vector3(valuex, 2f, valuey), Quaternion.identity);
+            GameObject coin1 = Instantiate(coin, new Vector3(valuex, 2f, valuez), Quaternion.identity);
 
             Destroy(coin1, 2f);// удаляется монетка через 2 секунды
 
